@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
+using ConfigManager;
 
 namespace Real.Mu
 {
@@ -95,9 +96,10 @@ namespace Real.Mu
             this.trackBarMusicVolume.Value = _configs.Music;
             this.trackBarEffectsVolume.Value = _configs.Sound;
 
+            // The file stores the list id plus one, as BtnSave_Click writes it.
             foreach (ConfigResolution resConfig in this._resConfig)
             {
-                if (_configs.Resolution == resConfig.id)
+                if (_configs.Resolution - 1 == resConfig.id)
                 {
                     this.comboBoxResolution.Text = resConfig.Resolution;
                     break;
@@ -116,7 +118,7 @@ namespace Real.Mu
                 File.Delete("Config.bin");
 
             // Fields not assigned below, Version included, are saved at their default.
-            Real.Mu.ClientConfig config = default(ClientConfig);
+            ClientConfig config = default(ClientConfig);
             config.DxT = (short)(this.checkBoxCompressed.Checked ? 1 : 0);
             // Window 0 means full screen and 1 windowed. Demo 0 means minimum effects.
             config.Window = (short)(!this.checkBoxFull.Checked ? 1 : 0);

@@ -73,8 +73,7 @@ namespace Real.Mu.Source_files
                                     ? $"{Computer.ComputeDownloadSize(contentLength.Value):0.00} MB"
                                     : "? MB");
 
-                            double elapsedSec = stopWatch.Elapsed.TotalSeconds;
-                            double speed = (totalRead / 1024.0 / 1024.0) / (elapsedSec > 0 ? elapsedSec : 0.001);
+                            double speed = Computer.ComputeDownloadSpeed(totalRead, stopWatch);
 
                             int overallPercent = (int)((((curPatch + percent / 100.0) / Globals.PendingPatches.Count) * 100));
                             Common.UpdateCompleteProgress(overallPercent);
