@@ -123,8 +123,8 @@ namespace ConfigManager {
       clientConfig.Resolution++;
       CliConfig.Save(clientConfig);
       this.Hide();
-      this.Close();
       MessageBox.Show("Configurações salvas!");
+      this.Close();
     }
     /// <summary>
     /// This only clears the partner, so both texture boxes can be unchecked. Save then writes DxT
