@@ -70,13 +70,20 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void Missing_Config_bin_shows_the_message()
+        public void Missing_Config_bin_shows_the_message_and_Salvar_writes_a_new_one()
         {
             Ui.NewCurrentFolder();
-            var messages = Ui.Run(typeof(Form1).Assembly, form => true);
+            var messages = Ui.Run(typeof(Form1).Assembly, form =>
+            {
+                Assert.False(File.Exists("Config.bin"));
+                Ui.Get<Button>(form, "button1").PerformClick();
+                Ui.Get<Button>(form, "btnSave").PerformClick();
+                return true;
+            });
 
-            Assert.Equal(new[] { "Config not found!" }, messages);
-            Assert.False(File.Exists("Config.bin"));
+            Assert.Equal(new[] { "Config not found!", "Configurações salvas!" }, messages);
+            var saved = CliConfig.Load("Config.bin");
+            Assert.Equal((2, 1, 41), (saved.Resolution, saved.Window, saved.Bright));
         }
 
         [Fact]

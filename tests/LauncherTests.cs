@@ -219,6 +219,31 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void Options_without_Config_bin_write_a_new_one()
+        {
+            ServeList();
+            var messages = Launch(form =>
+            {
+                if (!Globals.GameUpdated)
+                    return false;
+                Click(form, "btnOptions");
+                return true;
+            }, dialog =>
+            {
+                if (dialog is Opcoes)
+                {
+                    Ui.Get<ComboBox>(dialog, "comboBoxResolution").Text = "1920x1080";
+                    Ui.Get<Button>(dialog, "btnSave").PerformClick();
+                }
+                else
+                    dialog.Close();
+            });
+
+            Assert.Equal("Configurações salvas!", messages.Last());
+            Assert.Equal(6, CliConfig.Load("Config.bin").Resolution);
+        }
+
+        [Fact]
         public void Options_show_the_stored_values_and_Salvar_writes_them_back()
         {
             ConfigManagerTests.WriteConfig(7000, 3, 1, 20, 30, 0, 60, 0, 1, 0, 0, 0, 1, 0, 0);

@@ -14,7 +14,21 @@ namespace ConfigManager {
     private List<ConfigResolution> _resConfig;
     public Form1() {
       this.InitializeComponent();
-      // When the file is missing, _configs stays unset and the controls keep their designer
+      this._resConfig = new List<ConfigResolution>();
+      // Ids follow list order: 640x480 is 1, 800x600 is 2, 1366x768 is 3.
+      var num = 1;
+      const string text = "640x480;800x600;1366x768;1600x900;1920x1080;2560x1440;1024x768;";
+      this.comboBoxResolution.Items.Clear();
+      foreach (var text2 in text.Split(';')) {
+        // The trailing semicolon makes Split return an empty last entry.
+        if (text2 != string.Empty) {
+          this.comboBoxResolution.Items.Add(text2);
+          var item = new ConfigResolution { Resolution = text2, id = num };
+          ++num;
+          this._resConfig.Add(item);
+        }
+      }
+      // When the file is missing, _configs stays unset and the other controls keep their designer
       // values.
       if (!File.Exists("Config.bin")) {
         MessageBox.Show("Config not found!");
@@ -30,20 +44,6 @@ namespace ConfigManager {
         this.button3.Visible = false;
         this.button3.Enabled = false;
         this.button3.Update();
-        this._resConfig = new List<ConfigResolution>();
-        // Ids follow list order: 640x480 is 1, 800x600 is 2, 1366x768 is 3.
-        var num = 1;
-        const string text = "640x480;800x600;1366x768;1600x900;1920x1080;2560x1440;1024x768;";
-        this.comboBoxResolution.Items.Clear();
-        foreach (var text2 in text.Split(';')) {
-          // The trailing semicolon makes Split return an empty last entry.
-          if (text2 != string.Empty) {
-            this.comboBoxResolution.Items.Add(text2);
-            var item = new ConfigResolution { Resolution = text2, id = num };
-            ++num;
-            this._resConfig.Add(item);
-          }
-        }
         // File value minus one gives the list id. For example, a stored 3 becomes id 2, shown as
         // 800x600.
         cliConfig.Resolution--;

@@ -43,22 +43,6 @@ namespace Real.Mu
         public Opcoes()
         {
             this.InitializeComponent();
-            // Without the file this returns before the resolution list is built, so the combo
-            // keeps its designer items and button3 stays visible.
-            if (!File.Exists("Config.bin"))
-                return;
-            ClientConfig configs = CliConfig.Load("Config.bin");
-            // A version of -1 is rewritten as 7000, saved, and read back.
-            if (configs.Version == -1)
-            {
-                configs.Version = 7000;
-                CliConfig.Save<ClientConfig>(configs);
-                configs = CliConfig.Load("Config.bin");
-            }
-
-            button3.Visible = false;
-            button3.Enabled = false;
-            button3.Update();
             this._resConfig = new List<ConfigResolution>();
             int num1 = 1;
             // Ids are assigned from 1 in list order. The trailing ';' yields an empty entry, which
@@ -77,6 +61,22 @@ namespace Real.Mu
                     this._resConfig.Add(configResolution);
                 }
             } 
+            // Without the file this returns here, so the other controls keep their designer values
+            // and button3 stays visible.
+            if (!File.Exists("Config.bin"))
+                return;
+            ClientConfig configs = CliConfig.Load("Config.bin");
+            // A version of -1 is rewritten as 7000, saved, and read back.
+            if (configs.Version == -1)
+            {
+                configs.Version = 7000;
+                CliConfig.Save<ClientConfig>(configs);
+                configs = CliConfig.Load("Config.bin");
+            }
+
+            button3.Visible = false;
+            button3.Enabled = false;
+            button3.Update();
 
             this._configs = configs;
             this.SetConfigsOnForm();
