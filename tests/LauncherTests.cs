@@ -118,6 +118,28 @@ namespace Security.Tests
             Ui.Get<Button>(form, button).PerformClick();
         }
 
+        /// <summary>
+        /// Once an empty update ends, opens Opcoes from the main window and hands it to inDialog;
+        /// every other dialog is closed.
+        /// </summary>
+        private List<string> OpenOptions(Action<Opcoes> inDialog)
+        {
+            ServeList();
+            return Launch(form =>
+            {
+                if (!Globals.GameUpdated)
+                    return false;
+                Click(form, "btnOptions");
+                return true;
+            }, dialog =>
+            {
+                if (dialog is Opcoes opcoes)
+                    inDialog(opcoes);
+                else
+                    dialog.Close();
+            });
+        }
+
         [Fact]
         public void Update_fetches_the_newer_patches_in_order_unpacks_them_and_starts_the_game()
         {
@@ -221,22 +243,10 @@ namespace Security.Tests
         [Fact]
         public void Options_without_Config_bin_write_a_new_one()
         {
-            ServeList();
-            var messages = Launch(form =>
+            var messages = OpenOptions(dialog =>
             {
-                if (!Globals.GameUpdated)
-                    return false;
-                Click(form, "btnOptions");
-                return true;
-            }, dialog =>
-            {
-                if (dialog is Opcoes)
-                {
-                    Ui.Get<ComboBox>(dialog, "comboBoxResolution").Text = "1920x1080";
-                    Ui.Get<Button>(dialog, "btnSave").PerformClick();
-                }
-                else
-                    dialog.Close();
+                Ui.Get<ComboBox>(dialog, "comboBoxResolution").Text = "1920x1080";
+                Ui.Get<Button>(dialog, "btnSave").PerformClick();
             });
 
             Assert.Equal("Configurações salvas!", messages.Last());
@@ -247,23 +257,11 @@ namespace Security.Tests
         public void Options_show_the_stored_values_and_Salvar_writes_them_back()
         {
             ConfigManagerTests.WriteConfig(7000, 3, 1, 20, 30, 0, 60, 0, 1, 0, 0, 0, 1, 0, 0);
-            ServeList();
             string resolution = null;
             bool full = false, compressed = false;
             var bright = 0;
-            var messages = Launch(form =>
+            var messages = OpenOptions(dialog =>
             {
-                if (!Globals.GameUpdated)
-                    return false;
-                Click(form, "btnOptions");
-                return true;
-            }, dialog =>
-            {
-                if (!(dialog is Opcoes))
-                {
-                    dialog.Close();
-                    return;
-                }
                 resolution = Ui.Get<ComboBox>(dialog, "comboBoxResolution").Text;
                 full = Ui.Get<CheckBox>(dialog, "checkBoxFull").Checked;
                 compressed = Ui.Get<CheckBox>(dialog, "checkBoxCompressed").Checked;
