@@ -10,7 +10,7 @@ namespace Real.Mu.Source_files
         public static bool GameUpdated;
 
         // URL do servidor (diretório web contendo patches)
-        public static string ServerURL = "http://updates.example/wyd/update/";
+        public static string ServerURL = "https://updates.example/wyd/update/";
 
         // Nome do arquivo que lista todos os patches (ex: 731.zip, 730.zip, etc)
         public static string PatchlistName = "Update.txt";
