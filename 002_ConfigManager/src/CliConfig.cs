@@ -15,7 +15,7 @@ namespace ConfigManager {
         };
       }
       ClientConfig result = default(ClientConfig);
-      using (var binaryReader = new BinaryReader(File.Open(path, FileMode.Open))) {
+      using (var binaryReader = new BinaryReader(File.Open(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))) {
         result.Version = binaryReader.ReadInt16();
         result.Resolution = binaryReader.ReadInt16();
         result.Animation = binaryReader.ReadInt16();
