@@ -290,8 +290,8 @@ namespace Real.Mu
             this.button1.Text = "Padrao";
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new EventHandler(this.Button1_Click);
-            this.tabPageSound.Controls.Add((Control) this.groupBoxEffectVolume);
-            this.tabPageSound.Controls.Add((Control) this.groupBoxMusicVolume);
+            this.tabPageSound.Controls.Add(this.groupBoxEffectVolume);
+            this.tabPageSound.Controls.Add(this.groupBoxMusicVolume);
             this.tabPageSound.Location = new Point(4, 22);
             this.tabPageSound.Name = "tabPageSound";
             this.tabPageSound.Padding = new Padding(3, 3, 3, 3);
@@ -299,7 +299,7 @@ namespace Real.Mu
             this.tabPageSound.TabIndex = 1;
             this.tabPageSound.Text = "Sons";
             this.tabPageSound.UseVisualStyleBackColor = true;
-            this.groupBoxEffectVolume.Controls.Add((Control) this.trackBarEffectsVolume);
+            this.groupBoxEffectVolume.Controls.Add(this.trackBarEffectsVolume);
             this.groupBoxEffectVolume.Location = new Point(7, 87);
             this.groupBoxEffectVolume.Name = "groupBoxEffectVolume";
             this.groupBoxEffectVolume.Size = new Size(200, 75);
@@ -311,7 +311,7 @@ namespace Real.Mu
             this.trackBarEffectsVolume.Name = "trackBarEffectsVolume";
             this.trackBarEffectsVolume.Size = new Size(187, 45);
             this.trackBarEffectsVolume.TabIndex = 0;
-            this.groupBoxMusicVolume.Controls.Add((Control) this.trackBarMusicVolume);
+            this.groupBoxMusicVolume.Controls.Add(this.trackBarMusicVolume);
             this.groupBoxMusicVolume.Location = new Point(7, 6);
             this.groupBoxMusicVolume.Name = "groupBoxMusicVolume";
             this.groupBoxMusicVolume.Size = new Size(200, 75);
@@ -323,11 +323,11 @@ namespace Real.Mu
             this.trackBarMusicVolume.Name = "trackBarMusicVolume";
             this.trackBarMusicVolume.Size = new Size(187, 45);
             this.trackBarMusicVolume.TabIndex = 0;
-            this.tabPageGraphics.Controls.Add((Control) this.groupBoxWindowMode);
-            this.tabPageGraphics.Controls.Add((Control) this.groupBoxBright);
-            this.tabPageGraphics.Controls.Add((Control) this.groupBoxEffect);
-            this.tabPageGraphics.Controls.Add((Control) this.groupBoxTexture);
-            this.tabPageGraphics.Controls.Add((Control) this.groupBoxResolution);
+            this.tabPageGraphics.Controls.Add(this.groupBoxWindowMode);
+            this.tabPageGraphics.Controls.Add(this.groupBoxBright);
+            this.tabPageGraphics.Controls.Add(this.groupBoxEffect);
+            this.tabPageGraphics.Controls.Add(this.groupBoxTexture);
+            this.tabPageGraphics.Controls.Add(this.groupBoxResolution);
             this.tabPageGraphics.Location = new Point(4, 22);
             this.tabPageGraphics.Name = "tabPageGraphics";
             this.tabPageGraphics.Padding = new Padding(3, 3, 3, 3);
@@ -335,8 +335,8 @@ namespace Real.Mu
             this.tabPageGraphics.TabIndex = 0;
             this.tabPageGraphics.Text = "Gráficos";
             this.tabPageGraphics.UseVisualStyleBackColor = true;
-            this.groupBoxWindowMode.Controls.Add((Control) this.checkBoxWindowed);
-            this.groupBoxWindowMode.Controls.Add((Control) this.checkBoxFull);
+            this.groupBoxWindowMode.Controls.Add(this.checkBoxWindowed);
+            this.groupBoxWindowMode.Controls.Add(this.checkBoxFull);
             this.groupBoxWindowMode.Location = new Point(184, 6);
             this.groupBoxWindowMode.Name = "groupBoxWindowMode";
             this.groupBoxWindowMode.Size = new Size(165, 67);
@@ -359,7 +359,7 @@ namespace Real.Mu
             this.checkBoxFull.Text = "Cheia";
             this.checkBoxFull.UseVisualStyleBackColor = true;
             this.checkBoxFull.CheckedChanged += new EventHandler(this.CheckBoxFull_CheckedChanged);
-            this.groupBoxBright.Controls.Add((Control) this.trackBarBright);
+            this.groupBoxBright.Controls.Add(this.trackBarBright);
             this.groupBoxBright.Location = new Point(184, 79);
             this.groupBoxBright.Name = "groupBoxBright";
             this.groupBoxBright.Size = new Size(165, 67);
@@ -371,8 +371,8 @@ namespace Real.Mu
             this.trackBarBright.Name = "trackBarBright";
             this.trackBarBright.Size = new Size(152, 45);
             this.trackBarBright.TabIndex = 0;
-            this.groupBoxEffect.Controls.Add((Control) this.checkBoxEffectMax);
-            this.groupBoxEffect.Controls.Add((Control) this.checkBoxEffectMin);
+            this.groupBoxEffect.Controls.Add(this.checkBoxEffectMax);
+            this.groupBoxEffect.Controls.Add(this.checkBoxEffectMin);
             this.groupBoxEffect.Location = new Point(526, 6);
             this.groupBoxEffect.Name = "groupBoxEffect";
             this.groupBoxEffect.Size = new Size(165, 67);
@@ -395,8 +395,8 @@ namespace Real.Mu
             this.checkBoxEffectMin.Text = "Minímo";
             this.checkBoxEffectMin.UseVisualStyleBackColor = true;
             this.checkBoxEffectMin.CheckedChanged += new EventHandler(this.CheckBoxEffectMin_CheckedChanged);
-            this.groupBoxTexture.Controls.Add((Control) this.checkBoxUncompressed);
-            this.groupBoxTexture.Controls.Add((Control) this.checkBoxCompressed);
+            this.groupBoxTexture.Controls.Add(this.checkBoxUncompressed);
+            this.groupBoxTexture.Controls.Add(this.checkBoxCompressed);
             this.groupBoxTexture.Location = new Point(355, 6);
             this.groupBoxTexture.Name = "groupBoxTexture";
             this.groupBoxTexture.Size = new Size(165, 67);
@@ -419,7 +419,7 @@ namespace Real.Mu
             this.checkBoxCompressed.Text = "Baixo";
             this.checkBoxCompressed.UseVisualStyleBackColor = true;
             this.checkBoxCompressed.CheckedChanged += new EventHandler(this.CheckBoxCompressed_CheckedChanged);
-            this.groupBoxResolution.Controls.Add((Control) this.comboBoxResolution);
+            this.groupBoxResolution.Controls.Add(this.comboBoxResolution);
             this.groupBoxResolution.Location = new Point(7, 6);
             this.groupBoxResolution.Name = "groupBoxResolution";
             this.groupBoxResolution.Size = new Size(164, 140);
@@ -427,19 +427,19 @@ namespace Real.Mu
             this.groupBoxResolution.TabStop = false;
             this.groupBoxResolution.Text = "Resolução";
             this.comboBoxResolution.FormattingEnabled = true;
-            this.comboBoxResolution.Items.AddRange(new object[3]
+            this.comboBoxResolution.Items.AddRange(new object[]
             {
-                (object) "800x600",
-                (object) "1024x768",
-                (object) "1366x768"
+                "800x600",
+                "1024x768",
+                "1366x768"
             });
             this.comboBoxResolution.Location = new Point(6, 19);
             this.comboBoxResolution.Name = "comboBoxResolution";
             this.comboBoxResolution.Size = new Size(146, 21);
             this.comboBoxResolution.TabIndex = 1;
             this.comboBoxResolution.SelectedIndexChanged += new EventHandler(this.comboBoxResolution_SelectedIndexChanged);
-            this.tabControlConfig.Controls.Add((Control) this.tabPageGraphics);
-            this.tabControlConfig.Controls.Add((Control) this.tabPageSound);
+            this.tabControlConfig.Controls.Add(this.tabPageGraphics);
+            this.tabControlConfig.Controls.Add(this.tabPageSound);
             this.tabControlConfig.Location = new Point(1, 1);
             this.tabControlConfig.Name = "tabControlConfig";
             this.tabControlConfig.SelectedIndex = 0;
@@ -463,11 +463,11 @@ namespace Real.Mu
             this.AutoScaleMode = AutoScaleMode.Font;
             this.AutoValidate = AutoValidate.Disable;
             this.ClientSize = new Size(787, 365);
-            this.Controls.Add((Control) this.button3);
-            this.Controls.Add((Control) this.button2);
-            this.Controls.Add((Control) this.button1);
-            this.Controls.Add((Control) this.btnSave);
-            this.Controls.Add((Control) this.tabControlConfig);
+            this.Controls.Add(this.button3);
+            this.Controls.Add(this.button2);
+            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.tabControlConfig);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.Icon = (Icon) resources.GetObject("$this.Icon");
             this.ImeMode = ImeMode.Off;
