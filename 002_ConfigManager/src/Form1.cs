@@ -16,15 +16,15 @@ namespace ConfigManager {
       this.InitializeComponent();
       this._resConfig = new List<ConfigResolution>();
       // Ids follow list order: 640x480 is 1, 800x600 is 2, 1366x768 is 3.
-      var num = 1;
-      const string text = "640x480;800x600;1366x768;1600x900;1920x1080;2560x1440;1024x768;";
+      var id = 1;
+      const string resolutions = "640x480;800x600;1366x768;1600x900;1920x1080;2560x1440;1024x768;";
       this.comboBoxResolution.Items.Clear();
-      foreach (var text2 in text.Split(';')) {
+      foreach (var resolution in resolutions.Split(';')) {
         // The trailing semicolon makes Split return an empty last entry.
-        if (text2 != string.Empty) {
-          this.comboBoxResolution.Items.Add(text2);
-          var item = new ConfigResolution { Resolution = text2, id = num };
-          ++num;
+        if (resolution != string.Empty) {
+          this.comboBoxResolution.Items.Add(resolution);
+          var item = new ConfigResolution { Resolution = resolution, id = id };
+          ++id;
           this._resConfig.Add(item);
         }
       }

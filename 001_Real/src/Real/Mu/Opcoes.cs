@@ -44,20 +44,20 @@ namespace Real.Mu
         {
             this.InitializeComponent();
             this._resConfig = new List<ConfigResolution>();
-            int num1 = 1;
+            int id = 1;
             // Ids are assigned from 1 in list order. The trailing ';' yields an empty entry, which
             // is skipped.
-            string str = "640x480;800x600;1366x768;1600x900;1920x1080;2560x1440;";
+            string resolutions = "640x480;800x600;1366x768;1600x900;1920x1080;2560x1440;";
             this.comboBoxResolution.Items.Clear();
-            foreach (string str1 in str.Split(';'))
+            foreach (string resolution in resolutions.Split(';'))
             {
-                if (str1 != string.Empty)
+                if (resolution != string.Empty)
                 {
-                    this.comboBoxResolution.Items.Add(str1);
+                    this.comboBoxResolution.Items.Add(resolution);
                     ConfigResolution configResolution = default(ConfigResolution);
-                    configResolution.Resolution = str1;
-                    configResolution.id = num1;
-                    ++num1;
+                    configResolution.Resolution = resolution;
+                    configResolution.id = id;
+                    ++id;
                     this._resConfig.Add(configResolution);
                 }
             } 
