@@ -59,7 +59,7 @@ namespace Security.Tests
             WriteConfig(7000, 5, 1, 90, 90, 0, 90, 0, 1, 0, 0, 0, 0, 0, 0);
             Ui.Run(typeof(Form1).Assembly, form =>
             {
-                Ui.Get<Button>(form, "button1").PerformClick();
+                Ui.Get<Button>(form, "btnDefault").PerformClick();
                 Ui.Get<Button>(form, "btnSave").PerformClick();
                 return true;
             });
@@ -76,7 +76,7 @@ namespace Security.Tests
             var messages = Ui.Run(typeof(Form1).Assembly, form =>
             {
                 Assert.False(File.Exists("Config.bin"));
-                Ui.Get<Button>(form, "button1").PerformClick();
+                Ui.Get<Button>(form, "btnDefault").PerformClick();
                 Ui.Get<Button>(form, "btnSave").PerformClick();
                 return true;
             });

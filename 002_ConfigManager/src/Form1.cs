@@ -41,9 +41,9 @@ namespace ConfigManager {
           CliConfig.Save(cliConfig);
           cliConfig = CliConfig.Load("Config.bin");
         }
-        this.button3.Visible = false;
-        this.button3.Enabled = false;
-        this.button3.Update();
+        this.btnRepair.Visible = false;
+        this.btnRepair.Enabled = false;
+        this.btnRepair.Update();
         // File value minus one gives the list id. For example, a stored 3 becomes id 2, shown as
         // 800x600.
         cliConfig.Resolution--;
@@ -140,7 +140,7 @@ namespace ConfigManager {
         this.checkBoxCompressed.Checked = false;
       }
     }
-    private void Button1_Click(object sender, EventArgs e) {
+    private void BtnDefault_Click(object sender, EventArgs e) {
       this.comboBoxResolution.Text = "640x480";
       this.checkBoxWindowed.Checked = true;
       this.checkBoxFull.Checked = false;
@@ -168,11 +168,11 @@ namespace ConfigManager {
     private void CheckBoxEffectMax_CheckedChanged(object sender, EventArgs e) {
       this.checkBoxEffectMin.Checked = !this.checkBoxEffectMax.Checked;
     }
-    private void button2_Click(object sender, EventArgs e) {
+    private void BtnClose_Click(object sender, EventArgs e) {
       this.Hide();
       this.Close();
     }
-    private void button3_Click(object sender, EventArgs e) {
+    private void BtnRepair_Click(object sender, EventArgs e) {
       MessageBox.Show("Disponivel em breve...");
     }
     private void comboBoxResolution_SelectedIndexChanged(object sender, EventArgs e) {
@@ -186,7 +186,7 @@ namespace ConfigManager {
     }
     private void InitializeComponent() {
       this.btnSave = new Button();
-      this.button1 = new Button();
+      this.btnDefault = new Button();
       this.tabPageSound = new TabPage();
       this.groupBoxEffectVolume = new GroupBox();
       this.trackBarEffectsVolume = new TrackBar();
@@ -207,8 +207,8 @@ namespace ConfigManager {
       this.groupBoxResolution = new GroupBox();
       this.comboBoxResolution = new ComboBox();
       this.tabControlConfig = new TabControl();
-      this.button2 = new Button();
-      this.button3 = new Button();
+      this.btnClose = new Button();
+      this.btnRepair = new Button();
       this.tabPageSound.SuspendLayout();
       this.groupBoxEffectVolume.SuspendLayout();
       this.trackBarEffectsVolume.BeginInit();
@@ -230,13 +230,13 @@ namespace ConfigManager {
       this.btnSave.Text = "Salvar";
       this.btnSave.UseVisualStyleBackColor = true;
       this.btnSave.Click += this.BtnSave_Click;
-      this.button1.Location = new System.Drawing.Point(5, 256);
-      this.button1.Name = "button1";
-      this.button1.Size = new System.Drawing.Size(82, 26);
-      this.button1.TabIndex = 2;
-      this.button1.Text = "Padrao";
-      this.button1.UseVisualStyleBackColor = true;
-      this.button1.Click += this.Button1_Click;
+      this.btnDefault.Location = new System.Drawing.Point(5, 256);
+      this.btnDefault.Name = "btnDefault";
+      this.btnDefault.Size = new System.Drawing.Size(82, 26);
+      this.btnDefault.TabIndex = 2;
+      this.btnDefault.Text = "Padrao";
+      this.btnDefault.UseVisualStyleBackColor = true;
+      this.btnDefault.Click += this.BtnDefault_Click;
       this.tabPageSound.Controls.Add(this.groupBoxEffectVolume);
       this.tabPageSound.Controls.Add(this.groupBoxMusicVolume);
       this.tabPageSound.Location = new System.Drawing.Point(4, 22);
@@ -391,27 +391,27 @@ namespace ConfigManager {
       this.tabControlConfig.SelectedIndex = 0;
       this.tabControlConfig.Size = new System.Drawing.Size(371, 253);
       this.tabControlConfig.TabIndex = 0;
-      this.button2.Location = new System.Drawing.Point(182, 256);
-      this.button2.Name = "button2";
-      this.button2.Size = new System.Drawing.Size(88, 26);
-      this.button2.TabIndex = 3;
-      this.button2.Text = "Fechar";
-      this.button2.UseVisualStyleBackColor = true;
-      this.button2.Click += this.button2_Click;
-      this.button3.Location = new System.Drawing.Point(93, 256);
-      this.button3.Name = "button3";
-      this.button3.Size = new System.Drawing.Size(83, 26);
-      this.button3.TabIndex = 4;
-      this.button3.Text = "Reparar";
-      this.button3.UseVisualStyleBackColor = true;
-      this.button3.Click += this.button3_Click;
+      this.btnClose.Location = new System.Drawing.Point(182, 256);
+      this.btnClose.Name = "btnClose";
+      this.btnClose.Size = new System.Drawing.Size(88, 26);
+      this.btnClose.TabIndex = 3;
+      this.btnClose.Text = "Fechar";
+      this.btnClose.UseVisualStyleBackColor = true;
+      this.btnClose.Click += this.BtnClose_Click;
+      this.btnRepair.Location = new System.Drawing.Point(93, 256);
+      this.btnRepair.Name = "btnRepair";
+      this.btnRepair.Size = new System.Drawing.Size(83, 26);
+      this.btnRepair.TabIndex = 4;
+      this.btnRepair.Text = "Reparar";
+      this.btnRepair.UseVisualStyleBackColor = true;
+      this.btnRepair.Click += this.BtnRepair_Click;
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.AutoValidate = AutoValidate.Disable;
       this.ClientSize = new System.Drawing.Size(374, 288);
-      this.Controls.Add(this.button3);
-      this.Controls.Add(this.button2);
-      this.Controls.Add(this.button1);
+      this.Controls.Add(this.btnRepair);
+      this.Controls.Add(this.btnClose);
+      this.Controls.Add(this.btnDefault);
       this.Controls.Add(this.btnSave);
       this.Controls.Add(this.tabControlConfig);
       this.FormBorderStyle = FormBorderStyle.FixedSingle;
@@ -446,7 +446,7 @@ namespace ConfigManager {
     }
     private IContainer components;
     private Button btnSave;
-    private Button button1;
+    private Button btnDefault;
     private TabPage tabPageSound;
     private GroupBox groupBoxEffectVolume;
     private TrackBar trackBarEffectsVolume;
@@ -467,7 +467,7 @@ namespace ConfigManager {
     private GroupBox groupBoxResolution;
     private ComboBox comboBoxResolution;
     private TabControl tabControlConfig;
-    private Button button2;
-    private Button button3;
+    private Button btnClose;
+    private Button btnRepair;
   }
 }

@@ -13,7 +13,7 @@ namespace Real.Mu
     {
         private List<ConfigResolution> _resConfig;
         private Button btnSave;
-        private Button button1;
+        private Button btnDefault;
         private TabPage tabPageSound;
         private GroupBox groupBoxEffectVolume;
         private TrackBar trackBarEffectsVolume;
@@ -36,8 +36,8 @@ namespace Real.Mu
         private TabControl tabControlConfig;
         private readonly ClientConfig _configs = new ClientConfig();
         private string selectedRes = "640x480";
-        private Button button2;
-        private Button button3;
+        private Button btnClose;
+        private Button btnRepair;
         private IContainer components = null;
 
         public Opcoes()
@@ -62,7 +62,7 @@ namespace Real.Mu
                 }
             } 
             // Without the file this returns here, so the other controls keep their designer values
-            // and button3 stays visible.
+            // and btnRepair stays visible.
             if (!File.Exists("Config.bin"))
                 return;
             ClientConfig configs = CliConfig.Load("Config.bin");
@@ -74,9 +74,9 @@ namespace Real.Mu
                 configs = CliConfig.Load("Config.bin");
             }
 
-            button3.Visible = false;
-            button3.Enabled = false;
-            button3.Update();
+            btnRepair.Visible = false;
+            btnRepair.Enabled = false;
+            btnRepair.Update();
 
             this._configs = configs;
             this.SetConfigsOnForm();
@@ -172,7 +172,7 @@ namespace Real.Mu
         /// <summary>
         /// Only resets the controls. Nothing is written until Save is clicked.
         /// </summary>
-        private void Button1_Click(object sender, EventArgs e)
+        private void BtnDefault_Click(object sender, EventArgs e)
         {
             comboBoxResolution.Text = "800x600";
             checkBoxWindowed.Checked = true;
@@ -210,13 +210,13 @@ namespace Real.Mu
             this.checkBoxEffectMin.Checked = !this.checkBoxEffectMax.Checked;
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void BtnClose_Click(object sender, EventArgs e)
         {
             this.Hide();
             this.Close();
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void BtnRepair_Click(object sender, EventArgs e)
         {
             MessageBox.Show("Disponivel em breve...");
         }
@@ -239,7 +239,7 @@ namespace Real.Mu
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(Opcoes));
             this.btnSave = new Button();
-            this.button1 = new Button();
+            this.btnDefault = new Button();
             this.tabPageSound = new TabPage();
             this.groupBoxEffectVolume = new GroupBox();
             this.trackBarEffectsVolume = new TrackBar();
@@ -260,8 +260,8 @@ namespace Real.Mu
             this.groupBoxResolution = new GroupBox();
             this.comboBoxResolution = new ComboBox();
             this.tabControlConfig = new TabControl();
-            this.button2 = new Button();
-            this.button3 = new Button();
+            this.btnClose = new Button();
+            this.btnRepair = new Button();
             this.tabPageSound.SuspendLayout();
             this.groupBoxEffectVolume.SuspendLayout();
             this.trackBarEffectsVolume.BeginInit();
@@ -283,13 +283,13 @@ namespace Real.Mu
             this.btnSave.Text = "Salvar";
             this.btnSave.UseVisualStyleBackColor = true;
             this.btnSave.Click += new EventHandler(this.BtnSave_Click);
-            this.button1.Location = new Point(4, 325);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(101, 26);
-            this.button1.TabIndex = 2;
-            this.button1.Text = "Padrao";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new EventHandler(this.Button1_Click);
+            this.btnDefault.Location = new Point(4, 325);
+            this.btnDefault.Name = "btnDefault";
+            this.btnDefault.Size = new Size(101, 26);
+            this.btnDefault.TabIndex = 2;
+            this.btnDefault.Text = "Padrao";
+            this.btnDefault.UseVisualStyleBackColor = true;
+            this.btnDefault.Click += new EventHandler(this.BtnDefault_Click);
             this.tabPageSound.Controls.Add(this.groupBoxEffectVolume);
             this.tabPageSound.Controls.Add(this.groupBoxMusicVolume);
             this.tabPageSound.Location = new Point(4, 22);
@@ -445,27 +445,27 @@ namespace Real.Mu
             this.tabControlConfig.SelectedIndex = 0;
             this.tabControlConfig.Size = new Size(775, 318);
             this.tabControlConfig.TabIndex = 0;
-            this.button2.Location = new Point(564, 325);
-            this.button2.Name = "button2";
-            this.button2.Size = new Size(101, 26);
-            this.button2.TabIndex = 3;
-            this.button2.Text = "Fechar";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new EventHandler(this.button2_Click);
-            this.button3.Location = new Point(110, 325);
-            this.button3.Name = "button3";
-            this.button3.Size = new Size(101, 26);
-            this.button3.TabIndex = 4;
-            this.button3.Text = "Reparar";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new EventHandler(this.button3_Click);
+            this.btnClose.Location = new Point(564, 325);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new Size(101, 26);
+            this.btnClose.TabIndex = 3;
+            this.btnClose.Text = "Fechar";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new EventHandler(this.BtnClose_Click);
+            this.btnRepair.Location = new Point(110, 325);
+            this.btnRepair.Name = "btnRepair";
+            this.btnRepair.Size = new Size(101, 26);
+            this.btnRepair.TabIndex = 4;
+            this.btnRepair.Text = "Reparar";
+            this.btnRepair.UseVisualStyleBackColor = true;
+            this.btnRepair.Click += new EventHandler(this.BtnRepair_Click);
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.AutoValidate = AutoValidate.Disable;
             this.ClientSize = new Size(787, 365);
-            this.Controls.Add(this.button3);
-            this.Controls.Add(this.button2);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnRepair);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnDefault);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.tabControlConfig);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
